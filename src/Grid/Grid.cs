@@ -80,14 +80,14 @@ namespace Grid
             }
         }
         /// <summary>
-        /// The first index selects the row of the array, as laid out in the constructor, whatever
-        /// the parameter is called. Indices outside 0..RowsColumns-1 throw
+        /// Paints the square in column columnPosition (x) and row rowPosition (y); the array's first
+        /// index is the row, as laid out in the constructor. Indices outside 0..RowsColumns-1 throw
         /// IndexOutOfRangeException.
         /// </summary>
         public void HandleInputLogic(int columnPosition, int rowPosition, Color inputColor)
         {
             SolidBrush brush = new SolidBrush(inputColor);
-            dynamicRectangle[columnPosition, rowPosition].rectangleBrush = brush;//change color  
+            dynamicRectangle[rowPosition, columnPosition].rectangleBrush = brush;//change color  
         }
         public string HandleToolTipLogic(Point CursorPos)
         {
