@@ -92,8 +92,18 @@ namespace PictureSimulation
 
         private void paintButton_Click(object sender, EventArgs e)
         {
-            render.HandleInputLogic((int)columnBox.Value, (int)rowBox.Value, render.CurrentRGB);
+            render.HandleInputLogic(TypedPlace(columnBox), TypedPlace(rowBox), render.CurrentRGB);
             gridPanel.Invalidate();
+        }
+
+        /// <summary>
+        /// Mono's NumericUpDown can leave a typed number out of Value until Enter is pressed, so the
+        /// text is read, bounded as Value would be.
+        /// </summary>
+        private static int TypedPlace(NumericUpDown box)
+        {
+            decimal typed;
+            return (int)(decimal.TryParse(box.Text, out typed) ? Math.Max(box.Minimum, Math.Min(box.Maximum, typed)) : box.Value);
         }
 
         private void clearButton_Click(object sender, EventArgs e)
