@@ -78,6 +78,8 @@ namespace Grid
                     currentItem.rectangleBrush = brush;//change color
                 }
             }
+            // Released at once when no square took it, as on a click in the spacing.
+            if (!dynamicRectangle.Cast<GridAttribute>().Any(item => item.rectangleBrush == brush)) brush.Dispose();
         }
         /// <summary>
         /// Paints the square in column columnPosition (x) and row rowPosition (y); the array's first
@@ -97,15 +99,17 @@ namespace Grid
                 GridAttribute currentItem = item;
                 if (currentItem.RectangleSize.Contains(CursorPos))
                 {
+                    brush.Dispose();
                     return getToolTipValues(currentItem, numberOfColors);
                 }
             }
+            brush.Dispose();
             // Returned when the cursor lies in the spacing between squares or outside the grid.
             return "NULL";
         }
         /// <summary>
         /// Sets every square to white, the same colour a square gets when it is created. All
-        /// squares share one brush.
+        /// squares share one brush; the brushes they had are released, as no square keeps one.
         /// </summary>
         public void ClearArea()
         {
@@ -113,6 +117,7 @@ namespace Grid
             foreach (GridAttribute item in dynamicRectangle)
             {
                 GridAttribute currentItem = item;
+                currentItem.rectangleBrush.Dispose();
                 currentItem.rectangleBrush = brush;
             }
         }
