@@ -21,18 +21,17 @@ namespace Grid
             int positionX = 0, positionY = 0;
 
 
-            int counter = SquareDimensions;
             for (int rows = 0; rows < RowsColumns; rows++)
             {
                 for (int columns = 0; columns < RowsColumns; columns++)
                 {
                     Rectangle rect = new Rectangle(positionX, positionY, SquareDimensions, SquareDimensions);
                     dynamicRectangle[rows, columns] = new GridAttribute(Color.Black, rect);
-                    positionX += counter + Spacing;
+                    positionX += SquareDimensions + Spacing;
                 }
                 // The x position resets at the start of each row so that the columns line up.
                 positionX = 0;
-                positionY += counter + Spacing;
+                positionY += SquareDimensions + Spacing;
             }
 
         }
