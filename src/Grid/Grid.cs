@@ -45,17 +45,14 @@ namespace Grid
             Graphics graph = e.Graphics;
             Pen blackPen = new Pen(Color.Black, 1);
             // Loop through each and every item.
-            GridAttribute currentItem;
             // Enumerating a 2D array visits the squares row by row.
             foreach (GridAttribute item in dynamicRectangle)
             {
-                currentItem = item;
-
                 // Draw outline of the square.
-                graph.DrawRectangle(blackPen, currentItem.RectangleSize);
+                graph.DrawRectangle(blackPen, item.RectangleSize);
 
                 // Fill the square with selected color.
-                graph.FillRectangle(currentItem.RectangleBrush, currentItem.RectangleSize);
+                graph.FillRectangle(item.RectangleBrush, item.RectangleSize);
             }
             blackPen.Dispose();
         }
@@ -69,12 +66,11 @@ namespace Grid
             SolidBrush brush = new SolidBrush(currentRGB);
             foreach (GridAttribute item in dynamicRectangle)
             {
-                GridAttribute currentItem = item;
-                if (currentItem.RectangleSize.Contains(CursorPos))
+                if (item.RectangleSize.Contains(CursorPos))
                 {
                     // The assignment goes through the reference, so the element stored in the
                     // array changes even though the foreach variable cannot be reassigned.
-                    currentItem.rectangleBrush = brush;//change color
+                    item.rectangleBrush = brush;//change color
                 }
             }
             // Released at once when no square took it, as on a click in the spacing.
@@ -95,11 +91,10 @@ namespace Grid
             SolidBrush brush = new SolidBrush(currentRGB);
             foreach (GridAttribute item in dynamicRectangle)
             {
-                GridAttribute currentItem = item;
-                if (currentItem.RectangleSize.Contains(CursorPos))
+                if (item.RectangleSize.Contains(CursorPos))
                 {
                     brush.Dispose();
-                    return getToolTipValues(currentItem, numberOfColors);
+                    return getToolTipValues(item, numberOfColors);
                 }
             }
             brush.Dispose();
@@ -115,9 +110,8 @@ namespace Grid
             SolidBrush brush = new SolidBrush(Color.White);
             foreach (GridAttribute item in dynamicRectangle)
             {
-                GridAttribute currentItem = item;
-                currentItem.rectangleBrush.Dispose();
-                currentItem.rectangleBrush = brush;
+                item.rectangleBrush.Dispose();
+                item.rectangleBrush = brush;
             }
         }
         public Color CurrentRGB
