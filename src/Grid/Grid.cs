@@ -124,9 +124,9 @@ namespace Grid
             int R, G, B;
             string result;
             // Reads each byte channel as an int for the hex formatting below.
-            R = Int32.Parse(currentItem.rectangleBrush.Color.R.ToString());
-            G = Int32.Parse(currentItem.rectangleBrush.Color.G.ToString());
-            B = Int32.Parse(currentItem.rectangleBrush.Color.B.ToString());
+            R = currentItem.rectangleBrush.Color.R;
+            G = currentItem.rectangleBrush.Color.G;
+            B = currentItem.rectangleBrush.Color.B;
             result = "";
             if (numberOfColors == Color.Gray)
             {
